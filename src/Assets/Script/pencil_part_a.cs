@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class pencil_part_a : MonoBehaviour
+{
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Space))
+        {
+            Vector3 pos = GetComponent<Transform>().position;
+            pos.x = pos.x + 1.0f;
+            GetComponent<Transform>().position = new Vector3(pos.x, pos.y, pos.z);
+        }
+
+        if (Input.GetKeyUp(KeyCode.Space))
+        {
+            Vector3 pos = GetComponent<Transform>().position;
+            pos.x = pos.x - 1.0f;
+            GetComponent<Transform>().position = new Vector3(pos.x, pos.y, pos.z);
+        }
+    }
+}
