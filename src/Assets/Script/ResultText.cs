@@ -12,5 +12,6 @@ public class ResultText : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        GetComponent<Text>().text = "ハイスコア" + FindObjectOfType<Main>().highScore + "mm";
     }
 }
