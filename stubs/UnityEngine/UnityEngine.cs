@@ -42,7 +42,7 @@ namespace UnityEngine
 
         public static void Destroy(GameObject target) => GameObject.all.Remove(target);
 
-        public static T[] FindObjectsOfType<T>() => GameObject.all.ToArray().SelectMany(g => g.GetComponents<T>()).ToArray();
+        public static T[] FindObjectsOfType<T>() => GameObject.all.SelectMany(g => g.GetComponents<T>()).ToArray();
 
         public static T FindObjectOfType<T>() => FindObjectsOfType<T>().FirstOrDefault();
     }
@@ -117,10 +117,7 @@ namespace UnityEngine
         public static void Load(string scene)
         {
             pending = null;
-            foreach (var g in GameObject.all.Where(g => !g.kept).ToList())
-            {
-                Object.Destroy(g);
-            }
+            GameObject.all.RemoveAll(g => !g.kept);
             BuildScene(scene);
         }
 
