@@ -9,7 +9,7 @@ public class Shahcore : MonoBehaviour
         {
             Vector3 pos = GetComponent<Transform>().position;
             pos.x = (float)(pos.x + 0.05);
-            GetComponent<Transform>().position = new Vector3(pos.x, pos.y, pos.z);
+            GetComponent<Transform>().position = pos;
         }
 
     }

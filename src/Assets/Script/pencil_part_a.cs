@@ -9,14 +9,14 @@ public class pencil_part_a : MonoBehaviour
         {
             Vector3 pos = GetComponent<Transform>().position;
             pos.x = pos.x + 1.0f;
-            GetComponent<Transform>().position = new Vector3(pos.x, pos.y, pos.z);
+            GetComponent<Transform>().position = pos;
         }
 
         if (Input.GetKeyUp(KeyCode.Space))
         {
             Vector3 pos = GetComponent<Transform>().position;
             pos.x = pos.x - 1.0f;
-            GetComponent<Transform>().position = new Vector3(pos.x, pos.y, pos.z);
+            GetComponent<Transform>().position = pos;
         }
     }
 }
